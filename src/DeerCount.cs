@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class DeerCount : MonoBehaviour {
+
+    public int AnimalLeft;
+    public int AnimalCount;
+}

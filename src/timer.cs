@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class timer : MonoBehaviour {
+
+    public int Seconds;
+}
