@@ -6,7 +6,7 @@ public class Hit_Head : AS_BulletHiter {
 
     GameObject TimerLabel;
     GameObject counterLabel;
-    int maxHits;
+    int hitsLeft;
 
     // Use this for initialization
     void Start () {
@@ -14,18 +14,18 @@ public class Hit_Head : AS_BulletHiter {
         counterLabel = GameObject.FindGameObjectWithTag("CounterLabel");
         if (RootObject.name.Substring(0, 4).Equals("STAG"))
         {
-            maxHits = 1; // Stags take 1
+            hitsLeft = 1; // Stags take 1
         }
         else // deer 
         {
-            maxHits = 2; // Deer take 2
+            hitsLeft = 2; // Deer take 2
         }
     }
 
     public override void OnHit(RaycastHit hit, AS_Bullet bullet) {
         // Hits left before the kill.
-        maxHits--;
-        if (maxHits <= 0)
+        hitsLeft--;
+        if (hitsLeft <= 0)
         {
             RootObject.SendMessage("Death");
 
